@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -16,6 +17,22 @@ namespace Dictionary_Alpha.Tests
             form.Show();
             return form;
         }
+
+        static void Search(Form1 form, string text)
+        {
+            form.Controls["searchTextBox"].Text = text;
+            ((Button)form.Controls["btnSearch"]).PerformClick();
+        }
+
+        static string[] Hits(Form1 form)
+        {
+            var items = ((ListBox)form.Controls["resultListBox"]).Items;
+            var hits = new string[items.Count];
+            items.CopyTo(hits, 0);
+            return hits;
+        }
+
+        static string RightBox(Form1 form) => form.Controls["richTextBox"].Text;
 
         static void PumpUntil(Func<bool> done, int seconds)
         {
@@ -41,6 +58,60 @@ namespace Dictionary_Alpha.Tests
                 PumpUntil(() => form.DanskFlag, 8);
                 Assert.True(form.DanskFlag);
                 Assert.NotSame(english, form.Icon);
+            }
+        }
+
+        [Fact]
+        public void DanishEnglishSearchListsHeadwordsAndShowsTheFirstHit()
+        {
+            using (var form = Shown())
+            {
+                Search(form, "Hu");
+                Assert.Equal("hu", form.Controls["searchTextBox"].Text);
+                Assert.Equal(new[] { "hund", "hus", "I. hul", "II. hul" }, Hits(form));
+                Assert.Equal("hund sb. dog", RightBox(form));
+            }
+        }
+
+        [Fact]
+        public void EnglishDanishSearchReadsEndk()
+        {
+            using (var form = Shown())
+            {
+                ((RadioButton)form.Controls["radioEnskDansk"]).Checked = true;
+                Search(form, "HI");
+                Assert.Equal(new[] { "I. hide", "II. hide" }, Hits(form));
+                Assert.Equal("I. hide v. skjule, gemme", RightBox(form));
+            }
+        }
+
+        [Fact]
+        public void PickingAHitShowsThatEntryWithItsLineBreaks()
+        {
+            using (var form = Shown())
+            {
+                Search(form, "hu");
+                ((ListBox)form.Controls["resultListBox"]).SelectedIndex = 1;
+                Assert.Equal("hus sb. house\nhuse pl. houses", RightBox(form));
+            }
+        }
+
+        [Fact]
+        public void EmptyBoxNoMatchAndDanishLettersGiveTheirResults()
+        {
+            using (var form = Shown())
+            {
+                Search(form, "");
+                Assert.Equal("You have not entered any searchtext into the searchbox", RightBox(form));
+                Search(form, "hxq");
+                Assert.Empty(Hits(form));
+                Assert.StartsWith("No matches were found to your search.", RightBox(form));
+                Search(form, "Å");
+                Assert.Equal(new[] { "åben", "år" }, Hits(form));
+                Search(form, "øl");
+                Assert.Equal("øl sb. beer", RightBox(form));
+                Search(form, "æ");
+                Assert.Equal(new[] { "æble", "æg" }, Hits(form));
             }
         }
     }
