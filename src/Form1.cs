@@ -535,7 +535,15 @@ namespace Dictionary_Alpha
 
         private void button1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start( "https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=donor%40mail%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=EUR&bn=PP%2dDonationsBF&charset=UTF%2d8" );
+            string DonateAddress = "https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=donor%40mail%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=EUR&bn=PP%2dDonationsBF&charset=UTF%2d8";
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", DonateAddress);  // Mono kan ikke åbne en adresse direkte
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(DonateAddress);
+            }
         }
     }
 }

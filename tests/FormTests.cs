@@ -114,5 +114,18 @@ namespace Dictionary_Alpha.Tests
                 Assert.Equal(new[] { "æble", "æg" }, Hits(form));
             }
         }
+
+        [Fact]
+        public void DonateHandsTheAddressToTheBrowser()
+        {
+            string log = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+            Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+            using (var form = Shown())
+            {
+                ((Button)form.Controls["button1"]).PerformClick();
+                PumpUntil(() => File.Exists(log) && File.ReadAllText(log).EndsWith("\n"), 10);
+                Assert.Equal("https://www.paypal.com/cgi-bin/webscr?cmd=_xclick&business=donor%40mail%2eexample&no_shipping=0&no_note=1&tax=0&currency_code=EUR&bn=PP%2dDonationsBF&charset=UTF%2d8\n", File.ReadAllText(log));
+            }
+        }
     }
 }
