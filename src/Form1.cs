@@ -182,6 +182,12 @@ namespace Dictionary_Alpha
                 {
                     CurrentlyLoadedDic = "DKEN\\ae.txt";
                 }
+                else    // Ingen ordbog for dette tegn
+                {
+                    searchResults = 0;
+                    CompileResult();
+                    return;
+                }
                 LoadDictionaries(CurrentlyLoadedDic);
             }
             // Engelsk - dansk flk
@@ -283,6 +289,12 @@ namespace Dictionary_Alpha
                 {
                     CurrentlyLoadedDic = "ENDK\\y.txt";
                 }
+                else    // Ingen ordbog for dette tegn
+                {
+                    searchResults = 0;
+                    CompileResult();
+                    return;
+                }
                 LoadDictionaries(CurrentlyLoadedDic);
             }
 
@@ -293,7 +305,7 @@ namespace Dictionary_Alpha
             searchResults = 0;
             ClearResult();
 
-            for (int i = 0; i <= DanskEnskDic.Length; i++)
+            for (int i = 0; i < DanskEnskDic.Length; i++)
             {
                 if (DanskEnskDic[i] == null)
                 {
@@ -522,13 +534,17 @@ namespace Dictionary_Alpha
             if (DanskFlag)
             {
                 System.Drawing.Icon EngFlag = new System.Drawing.Icon(CurrentDirectoryTick + "\\Resources\\English.ico");
+                System.Drawing.Icon OldFlag = Icon;
                 Icon = EngFlag;
+                OldFlag.Dispose();  // Frigiv det gamle flag
                 DanskFlag = false;
             }
             else
             {
             System.Drawing.Icon DkFlag = new System.Drawing.Icon(CurrentDirectoryTick + "\\Resources\\Danmark.ico");
+            System.Drawing.Icon OldFlag = Icon;
             Icon = DkFlag;
+            OldFlag.Dispose();  // Frigiv det gamle flag
             DanskFlag = true;
             }
         }

@@ -103,6 +103,8 @@ namespace Dictionary_Alpha.Tests
             {
                 Search(form, "");
                 Assert.Equal("You have not entered any searchtext into the searchbox", RightBox(form));
+                Search(form, "is");   // no word file for i, and none loaded yet
+                Assert.StartsWith("No matches were found to your search.", RightBox(form));
                 Search(form, "hxq");
                 Assert.Empty(Hits(form));
                 Assert.StartsWith("No matches were found to your search.", RightBox(form));
