@@ -319,57 +319,57 @@ namespace Dictionary_Alpha
 
                 if (DanskEnskDic[i].StartsWith(searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("I. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("II. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("III. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("IV. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("V. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("VI. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("VII. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("VIII. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("IX. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 else if (DanskEnskDic[i].StartsWith("X. " + searchTextBox.Text))
                 {
-                    SearchResult[searchResults] = DanskEnskDic[i].ToString();
+                    SearchResult[searchResults] = DanskEnskDic[i];
                     searchResults += 1;
                 }
                 
@@ -403,8 +403,7 @@ namespace Dictionary_Alpha
             
                 // Seperere result med " "
                 string separator = " ";
-                char[] ChSeparator;
-                ChSeparator = separator.ToCharArray();
+                char[] ChSeparator = separator.ToCharArray();
 
                 int CountListBox = 0;
 			
@@ -418,8 +417,7 @@ namespace Dictionary_Alpha
                         break;
                     }
 
-                    string[] Result = new String[10000];
-                    Result = SearchResult[CountListBox].Split(ChSeparator);
+                    string[] Result = SearchResult[CountListBox].Split(ChSeparator);
 
                     while (dicCount < 1)
                     {
@@ -478,9 +476,7 @@ namespace Dictionary_Alpha
                     CountListBox++;
                 }
 
-                string Result1 = "";
-                Result1 = SearchResult[0];
-                richTextBox.Text = Result1.Replace("<nnn>", "\n");
+                richTextBox.Text = SearchResult[0].Replace("<nnn>", "\n");
             }
         }
 
@@ -498,9 +494,7 @@ namespace Dictionary_Alpha
 
             if (searchResults > 1 && SelIndex >= 0)
             {
-                string Result = SearchResult[SelIndex];
-                Result = SearchResult[SelIndex];
-                richTextBox.Text = Result.Replace("<nnn>", "\n");
+                richTextBox.Text = SearchResult[SelIndex].Replace("<nnn>", "\n");
             }
         }
         
