@@ -383,7 +383,7 @@ namespace Dictionary_Alpha
 
         private void ClearResult()
         {
-            for (int i = 0; i < 100000; i++)
+            for (int i = 0; i < SearchResult.Length; i++)
             {
                 SearchResult[i] = null;
             }
